@@ -201,12 +201,9 @@ namespace CallBackMode
 			//判断原相机是否同一相机,是就直接退出
 			if (oldCam != null)
 			{
-				foreach (CamInfo dnname in mCamsInfos)
+				if (index > -1 && mCamsInfos[index].DisplayName == oldCam.DisplayName)
 				{
-					if (dnname.DisplayName == oldCam.DisplayName)
-					{
-						return;
-					}
+					return;
 				}
 				CloseCam(oldCam);
 			}
@@ -934,6 +931,7 @@ namespace CallBackMode
 			else//--->表示预览格式和拍照格式不一样
 			{
 				//1.软件触发一次
+				cam.mEventSnap.Reset();
 				CysUvcLib.TrigStill(handle);
 				//2.等待触发，最大等待5s--->超时后返回
 				cam.mEventSnap.WaitOne(5000);
@@ -950,7 +948,7 @@ namespace CallBackMode
 			//ConstructFilePath:: [dir + year + month + day + hour + minute + second + ms + ext]
 			if (cam == null)
 				return "";
-			string path = cam.mSnapDir + "\\";
+			string path = cam.mSnapDir + Path.DirectorySeparatorChar;
 			// Name is the year, then month, day, hour, minute and second as two digits each, then
 			// milliseconds as three digits: 17 digits for a four-digit year. Two shots in the same
 			// millisecond get the same name.

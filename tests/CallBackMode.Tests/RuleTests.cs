@@ -1,0 +1,74 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CallBackMode;
+using oModule.Controls;
+using Xunit;
+
+/// <summary>
+/// The rules and branches that the jobs rest on.
+/// </summary>
+public class RuleTests : IDisposable
+{
+	private readonly Driver d = new Driver();
+
+	public void Dispose()
+	{
+		d.Dispose();
+	}
+
+	[Fact]
+	public void SnapshotWithoutAStillPinCopiesThePreviewFrame()
+	{
+		d.Pick(1).mSnapDir = d.Dir;
+		d.StartPreview();
+		d.Choose("cbStreamingRes", "320 × 240");
+		d.Pump(200);
+		using (Bitmap img = new Bitmap(d.Snap()))
+		{
+			Assert.Equal(new Size(320, 240), img.Size);
+			Assert.NotEqual(Color.FromArgb(255, 0, 0, 0), img.GetPixel(160, 120));
+		}
+	}
+
+	[Fact]
+	public void SlidersSendNothingInAutoModeOrOutsideTheirRange()
+	{
+		d.Pick(0);
+		d.StartPreview();
+		d.Get<TabControl>("tabMain").SelectedTab = d.Get<TabPage>("tabProp");
+		TrackCheckBar2 whiteBalance = d.Get<TrackCheckBar2>("tbWB");
+		Assert.True(whiteBalance.Checked);
+		whiteBalance.Value = 5000;
+		Assert.Equal(new[] { 4600, 1 }, d.Property(0, 7));
+
+		TrackCheckBar2 brightness = d.Get<TrackCheckBar2>("tbBrightness");
+		brightness.Value = 10;
+		brightness.Value = 100;
+		Assert.Equal(100, brightness.Value);
+		Assert.Equal(new[] { 10, 2 }, d.Property(0, 0));
+	}
+
+	[Fact]
+	public void PresetWithAMissingKeyLeavesThatPropertyAsItIs()
+	{
+		d.Pick(0);
+		d.StartPreview();
+		d.Get<TabControl>("tabMain").SelectedTab = d.Get<TabPage>("tabProp");
+		d.Get<TrackCheckBar2>("tbBrightness").Value = 25;
+		d.Get<TrackCheckBar2>("tbContrast").Value = 70;
+		string ini = Path.Combine(d.Dir, "preset.ini");
+		d.Call("WriteSetting", d.Ptr, ini);
+		File.WriteAllLines(ini, File.ReadAllLines(ini).Where(l => l != "value=25"));
+
+		d.Get<TrackCheckBar2>("tbBrightness").Value = -10;
+		d.Get<TrackCheckBar2>("tbContrast").Value = 10;
+		d.Set("mSettingFilePath", ini);
+		d.Click("btStartPreview_Click");
+		d.Click("btStartPreview_Click");
+		Assert.Equal(-10, d.Property(0, 0)[0]);
+		Assert.Equal(70, d.Property(0, 1)[0]);
+	}
+}
