@@ -981,6 +981,8 @@ namespace CallBackMode
 			var bmp = BytesToImage(cx, cy, cam.mSnapBuf);
 			if (bmp == null)
 				return;
+			// The buffer holds the bottom row first, as DisplayImage shows it.
+			bmp.RotateFlip(RotateFlipType.Rotate180FlipX);
 			cam.mSnapBuf = null;
 			cam.mSnapBuf = new byte[mImageBufferSizeMax];
 			// The previous thumbnail is disposed before it is replaced, so its GDI+ handle is

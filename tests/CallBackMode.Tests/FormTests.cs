@@ -187,7 +187,14 @@ public class FormTests : IDisposable
 		Assert.Equal(new Size(640, 480), d.Get<PictureBox>("pbSnapShow").Image.Size);
 
 		d.Choose("cbSnapFileFormat", ".bmp");
-		Assert.Equal(new Size(640, 480), ImageSize(d.Snap(), ImageFormat.Bmp));
+		string bmp = d.Snap();
+		Assert.Equal(new Size(640, 480), ImageSize(bmp, ImageFormat.Bmp));
+		using (Bitmap img = new Bitmap(bmp))
+		{
+			// The right way up, as the window shows it: the simulated picture is lighter below.
+			Func<int, float> rowBrightness = y => Enumerable.Range(0, 640).Sum(x => img.GetPixel(x, y).GetBrightness());
+			Assert.True(rowBrightness(10) < rowBrightness(470));
+		}
 		d.Choose("cbSnapFileFormat", ".png");
 		string png = d.Snap();
 		Assert.EndsWith(".png", png);
@@ -329,6 +336,15 @@ public class FormTests : IDisposable
 		Assert.Equal(-10, d.Property(0, 0)[0]);
 		d.Click("btStartPreview_Click");
 		Assert.Equal(25, d.Property(0, 0)[0]);
+		Assert.Equal(70, d.Property(0, 1)[0]);
+
+		// A key missing from the preset leaves that property as it is.
+		File.WriteAllLines(ini, lines.Where(l => l != "value=25"));
+		d.Get<TrackCheckBar2>("tbBrightness").Value = -20;
+		d.Get<TrackCheckBar2>("tbContrast").Value = 20;
+		d.Click("btStartPreview_Click");
+		d.Click("btStartPreview_Click");
+		Assert.Equal(-20, d.Property(0, 0)[0]);
 		Assert.Equal(70, d.Property(0, 1)[0]);
 	}
 

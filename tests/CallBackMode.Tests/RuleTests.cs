@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
-using System.IO;
-using System.Linq;
 using System.Windows.Forms;
-using CallBackMode;
 using oModule.Controls;
 using Xunit;
 
@@ -49,26 +46,5 @@ public class RuleTests : IDisposable
 		brightness.Value = 100;
 		Assert.Equal(100, brightness.Value);
 		Assert.Equal(new[] { 10, 2 }, d.Property(0, 0));
-	}
-
-	[Fact]
-	public void PresetWithAMissingKeyLeavesThatPropertyAsItIs()
-	{
-		d.Pick(0);
-		d.StartPreview();
-		d.Get<TabControl>("tabMain").SelectedTab = d.Get<TabPage>("tabProp");
-		d.Get<TrackCheckBar2>("tbBrightness").Value = 25;
-		d.Get<TrackCheckBar2>("tbContrast").Value = 70;
-		string ini = Path.Combine(d.Dir, "preset.ini");
-		d.Call("WriteSetting", d.Ptr, ini);
-		File.WriteAllLines(ini, File.ReadAllLines(ini).Where(l => l != "value=25"));
-
-		d.Get<TrackCheckBar2>("tbBrightness").Value = -10;
-		d.Get<TrackCheckBar2>("tbContrast").Value = 10;
-		d.Set("mSettingFilePath", ini);
-		d.Click("btStartPreview_Click");
-		d.Click("btStartPreview_Click");
-		Assert.Equal(-10, d.Property(0, 0)[0]);
-		Assert.Equal(70, d.Property(0, 1)[0]);
 	}
 }
