@@ -80,6 +80,14 @@ public class Driver : IDisposable
 		Pump(300);
 	}
 
+	/// <summary>
+	/// Opens the 属性 tab, which reads the camera's properties into the sliders.
+	/// </summary>
+	public void ShowPropertyTab()
+	{
+		Get<TabControl>("tabMain").SelectedTab = Get<TabPage>("tabProp");
+	}
+
 	public PictureBox Window(int index)
 	{
 		return Get<System.Collections.Generic.List<Form1.VideoWindow>>("mVideoWindows")[index].Pb;

@@ -267,8 +267,7 @@ public class FormTests : IDisposable
 		d.Pick(0);
 		d.StartPreview();
 		CysUvcLib.SetProperty(d.Ptr, 0, 0, 20, (int)LogicValue.CUR_ON);
-		TabControl tabs = d.Get<TabControl>("tabMain");
-		tabs.SelectedTab = d.Get<TabPage>("tabProp");
+		d.ShowPropertyTab();
 		TrackCheckBar2 brightness = d.Get<TrackCheckBar2>("tbBrightness");
 		TrackCheckBar2 exposure = d.Get<TrackCheckBar2>("tbExp");
 		Assert.Equal(20, brightness.Value);
@@ -297,7 +296,7 @@ public class FormTests : IDisposable
 	{
 		d.Pick(0);
 		d.StartPreview();
-		d.Get<TabControl>("tabMain").SelectedTab = d.Get<TabPage>("tabProp");
+		d.ShowPropertyTab();
 		d.Get<TrackCheckBar2>("tbBrightness").Value = 30;
 		d.Get<TrackCheckBar2>("tbZoom").Value = 200;
 		d.Get<TrackCheckBar2>("tbFocus").Checked = false;
@@ -315,7 +314,7 @@ public class FormTests : IDisposable
 	{
 		d.Pick(0);
 		d.StartPreview();
-		d.Get<TabControl>("tabMain").SelectedTab = d.Get<TabPage>("tabProp");
+		d.ShowPropertyTab();
 		d.Get<TrackCheckBar2>("tbBrightness").Value = 25;
 		d.Get<TrackCheckBar2>("tbContrast").Value = 70;
 		string ini = Path.Combine(d.Dir, "preset.ini");

@@ -35,7 +35,7 @@ public class RuleTests : IDisposable
 	{
 		d.Pick(0);
 		d.StartPreview();
-		d.Get<TabControl>("tabMain").SelectedTab = d.Get<TabPage>("tabProp");
+		d.ShowPropertyTab();
 		TrackCheckBar2 whiteBalance = d.Get<TrackCheckBar2>("tbWB");
 		Assert.True(whiteBalance.Checked);
 		whiteBalance.Value = 5000;
