@@ -439,7 +439,7 @@ namespace CallBackMode
 		{
 			int w = sWidths[type];
 			int h = sHeights[type];
-			int[] brightness = sProps[dev.mIndex % sProps.Length][0][0];
+			int[] brightness = PropRange(dev, 0, 0);
 			int offset = (dev.mValues[0][0] - brightness[3]) * 128 / (brightness[1] - brightness[0]);
 			int shift = dev.mFrameNo++ * 8;
 			byte[] row = new byte[w * 3];
