@@ -232,7 +232,10 @@ namespace CallBackMode
 			if (cam == null)
 				return;
 			CysUvcLib.CloseDevice(cam.mDevPtr);
-			mOpenCams.Remove(cam);
+			lock (mOpenCams)
+			{
+				mOpenCams.Remove(cam);
+			}
 			if (cam.mImgBuf != null)
 			{
 				cam.mImgBuf = null;
@@ -267,8 +270,12 @@ namespace CallBackMode
 			if (!CysUvcLib.OpenDevice(handle))
 			{
 				MessageBox.Show("打开设备失败，请检查连接！");
+				return;
 			}
-			mOpenCams.Add(cam);
+			lock (mOpenCams)
+			{
+				mOpenCams.Add(cam);
+			}
 		}
 
 		//配置格式，配置缓冲区，注册回调，配置工作“状态机”，为预览做准备
@@ -358,8 +365,12 @@ namespace CallBackMode
 			if (pBuffer == IntPtr.Zero)
 				return;
 			// Frames are matched to a camera by device pointer. Frames from a device not in
-			// mOpenCams are dropped.
-			CamMe cam = mOpenCams.Find(x => (IntPtr)(x.mDevPtr) == pCam);
+			// mOpenCams are dropped. The list is locked, as the UI thread adds and removes cameras.
+			CamMe cam = null;
+			lock (mOpenCams)
+			{
+				cam = mOpenCams.Find(x => (IntPtr)(x.mDevPtr) == pCam);
+			}
 			if (cam != null)
 			{
 				// Shares csImgBuf with DisplayImage and GetSnapImageData, so a frame is never read
@@ -420,6 +431,8 @@ namespace CallBackMode
 						bmpShow = new Bitmap(bmm);
 						Graphics gg = Graphics.FromImage(bmpShow);
 						this.DrawText(cam, gg, new Rectangle(2, 5, 200, 30));
+						gg.Dispose();
+						bmm.Dispose();
 					}
 					else
 					{
@@ -442,19 +455,26 @@ namespace CallBackMode
 				return;
 			if (pBuffer == IntPtr.Zero)
 				return;
-			CamMe cam = mOpenCams.Find(x => (IntPtr)(x.mDevPtr) == pCam);
+			CamMe cam = null;
+			lock (mOpenCams)
+			{
+				cam = mOpenCams.Find(x => (IntPtr)(x.mDevPtr) == pCam);
+			}
 			if (cam != null)
 			{
 				// This copy takes no lock. mEventSnap is set only after the whole buffer is
 				// written, which releases a waiting GetSnapImageData.
 				Marshal.Copy(pBuffer, cam.mSnapBuf, 0, lBufferSize);
 				cam.mEventSnap.Set();//提示
-				// A hardware button press saves the picture straight from the callback, after the
-				// message box is closed.
+				// A hardware button press shows the message box and saves the picture on the UI
+				// thread, so the library's callback thread is not held.
 				if (!isSoftwareTrig)//如果是非软件触发
 				{
-					MessageBox.Show("检测到硬件按键");//直接完成拍照保存
-					SnapShot(cam);
+					this.BeginInvoke(new Action(() =>
+					{
+						MessageBox.Show("检测到硬件按键");//直接完成拍照保存
+						SnapShot(cam);
+					}));
 				}
 			}
 		}
@@ -877,6 +897,8 @@ namespace CallBackMode
 
 		private void btSystemPropertyPage_Click(object sender, EventArgs e)
 		{
+			if (mSelectedCam == null)
+				return;
 			CysUvcLib.CallPropertyPage(mSelectedCam.mDevPtr, this.Handle);
 		}
 
@@ -1024,7 +1046,8 @@ namespace CallBackMode
 
 		private void cbSnapFileFormat_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			mSelectedCam.mSnapFormat = cbSnapFileFormat.Text;
+			if (mSelectedCam != null)
+				mSelectedCam.mSnapFormat = cbSnapFileFormat.Text;
 		}
 		#endregion
 
@@ -1037,7 +1060,8 @@ namespace CallBackMode
 			{
 				string folder = wszFolderForm.SelectedPath;
 				txtSnapDir.Text = folder;
-				mSelectedCam.mSnapDir = folder;
+				if (mSelectedCam != null)
+					mSelectedCam.mSnapDir = folder;
 			}
 			wszFolderForm.Dispose();
 		}
@@ -1045,7 +1069,8 @@ namespace CallBackMode
 		private void tbJpgQuality_Scroll(object sender, EventArgs e)
 		{
 			int value = tbJpgQuality.Value;
-			mSelectedCam.mJpgQuality = value;
+			if (mSelectedCam != null)
+				mSelectedCam.mJpgQuality = value;
 			txtJpgQuality.Text = value.ToString();
 		}
 
@@ -1110,7 +1135,7 @@ namespace CallBackMode
 		{
 			TabControl tab = sender as TabControl;
 			// Reads device properties only when the property tab becomes the selected one.
-			if (tab.TabPages.IndexOf(tabProp) == tab.SelectedIndex)
+			if (tab.TabPages.IndexOf(tabProp) == tab.SelectedIndex && mSelectedCam != null)
 			{
 				InitProperties(mSelectedCam.mDevPtr);
 			}
@@ -1152,6 +1177,8 @@ namespace CallBackMode
 
 		private void btResetProp_Click(object sender, EventArgs e)
 		{
+			if (mSelectedCam == null)
+				return;
 			ResetAllProp(mSelectedCam.mDevPtr);
 		}
 		private void SaveProperties(IntPtr pCam)
@@ -1170,6 +1197,8 @@ namespace CallBackMode
 		}
 		private void btSaveProp_Click(object sender, EventArgs e)
 		{
+			if (mSelectedCam == null)
+				return;
 			SaveProperties(mSelectedCam.mDevPtr);
 		}
 
@@ -1189,7 +1218,7 @@ namespace CallBackMode
 				}
 			}
 
-			if (index < 0)
+			if (index < 0 || mSelectedCam == null)
 				return;
 			// Turning auto on sends the default value. Turning it off sends the last manual value.
 			// The stored flag changes only if the device accepts.
@@ -1221,7 +1250,7 @@ namespace CallBackMode
 				}
 			}
 
-			if (index < 0)
+			if (index < 0 || mSelectedCam == null)
 				return;
 			// In auto mode slider moves are ignored, so the device keeps control.
 			int flag = camCtl[index].flag;
@@ -1253,7 +1282,7 @@ namespace CallBackMode
 				}
 			}
 
-			if (index < 0)
+			if (index < 0 || mSelectedCam == null)
 				return;
 			// Same rules as the camera-control handler, for the image-property group.
 			int flag = tb.Checked ? (int)LogicValue.CUR_AUTO : (int)LogicValue.CUR_ON;
@@ -1284,7 +1313,7 @@ namespace CallBackMode
 				}
 			}
 
-			if (index < 0)
+			if (index < 0 || mSelectedCam == null)
 				return;
 			// Same rules as the camera-control slider handler, for the image-property group.
 			int flag = procAmp[index].flag;
@@ -1485,7 +1514,7 @@ namespace CallBackMode
 		{
 			// Device values are read only while the property tab is shown. Switching to that tab
 			// reads them through InitProperties.
-			if (tabMain.SelectedTab == tabProp)
+			if (cam != null && tabMain.SelectedTab == tabProp)
 			{	
 				int val = -9999;
 				int flag = -10;

@@ -234,7 +234,12 @@ public class FormTests : IDisposable
 			}
 		};
 		timer.Start();
-		CysUvcLib.PressButton(d.Ptr);
+		// The button's still comes on the library's thread, which the message box must not hold.
+		IntPtr ptr = d.Ptr;
+		System.Threading.Thread device = new System.Threading.Thread(() => CysUvcLib.PressButton(ptr)) { IsBackground = true };
+		device.Start();
+		Assert.True(device.Join(2000));
+		d.Pump(1000);
 		timer.Dispose();
 		Assert.True(closed);
 		Assert.Equal(new Size(640, 480), ImageSize(d.Snaps().Single(), ImageFormat.Jpeg));

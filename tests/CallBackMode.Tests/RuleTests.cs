@@ -47,4 +47,26 @@ public class RuleTests : IDisposable
 		Assert.Equal(100, brightness.Value);
 		Assert.Equal(new[] { 10, 2 }, d.Property(0, 0));
 	}
+
+	[Fact]
+	public void ButtonsAndSlidersWithNoCameraSelectedDoNothing()
+	{
+		d.ShowPropertyTab();
+		d.Click("btSystemPropertyPage_Click");
+		d.Click("btResetProp_Click");
+		d.Click("btSaveProp_Click");
+		d.Choose("cbSnapFileFormat", ".png");
+		d.Get<TrackBar>("tbJpgQuality").Value = 30;
+		d.Click("tbJpgQuality_Scroll");
+		Assert.Equal("30", d.Get<TextBox>("txtJpgQuality").Text);
+		d.Get<TrackCheckBar2>("tbBrightness").Value = 5;
+		d.Get<TrackCheckBar2>("tbBrightness").Checked = true;
+		d.Get<TrackCheckBar2>("tbFocus").Value = 5;
+		d.Get<TrackCheckBar2>("tbFocus").Checked = true;
+
+		// A window with no camera, clicked while the 属性 tab is shown.
+		d.Pick(0);
+		d.SelectWindow(1);
+		Assert.Null(d.Cam);
+	}
 }
