@@ -189,7 +189,7 @@ namespace CallBackMode
 			{
 				cam = new CamMe(mCamsInfos[index].DevPtr);
 				// New cameras start at JPEG quality 75 and save as .jpg.
-				cam.mJpgQuality = 75;
+				cam.mJpgQuality = (int)Quality.QUALITY_75;
 				cam.mSnapFormat = ".jpg";
 			}
 			return cam;
@@ -645,7 +645,7 @@ namespace CallBackMode
 				procAmp[i].val = INIReadInt(wszSettingPath, ProcAmpType[i], "value");
 				procAmp[i].flag = INIReadInt(wszSettingPath, ProcAmpType[i], "flag");
 			}
-			for (int i = 0; i < 7; i++)
+			for (int i = 0; i < camCtlNum; i++)
 			{
 				camCtl[i].defVal = INIReadInt(wszSettingPath, CamCtlType[i], "defvalue");
 				camCtl[i].defFlag = INIReadInt(wszSettingPath, CamCtlType[i], "defflag");
@@ -672,7 +672,7 @@ namespace CallBackMode
 
 			}
 
-			for (int i = 0; i < 7; i++)
+			for (int i = 0; i < camCtlNum; i++)
 			{
 				INIWriteInt(wszSettingPath, CamCtlType[i], "defvalue", camCtl[i].defVal);
 				INIWriteInt(wszSettingPath, CamCtlType[i], "defflag", camCtl[i].defFlag);
@@ -694,7 +694,7 @@ namespace CallBackMode
 				CysUvcLib.SetProperty(pCam, 0, i, procAmp[i].val, procAmp[i].flag);
 			}
 
-			for (int i = 0; i < 7; i++)
+			for (int i = 0; i < camCtlNum; i++)
 			{
 				CysUvcLib.SetProperty(pCam, 1, i, camCtl[i].val, camCtl[i].flag);
 			}
@@ -1109,7 +1109,7 @@ namespace CallBackMode
 			}
 
 			//读取曝光，对焦等属性页配置
-			for (int i = 0; i < 7; i++)
+			for (int i = 0; i < camCtlNum; i++)
 			{
 				if (CysUvcLib.GetProperty(pCam, 1, i, ref val, ref flag))
 				{
@@ -1159,7 +1159,7 @@ namespace CallBackMode
 				}
 			}
 			//读取预设配置
-			for (int i = 0; i < 7; i++)
+			for (int i = 0; i < camCtlNum; i++)
 			{
 				val = camCtl[i].defVal;
 				flag = camCtl[i].defFlag;
@@ -1543,7 +1543,7 @@ namespace CallBackMode
 				}
 
 				//读取曝光，对焦等属性页配置
-				for (int i = 0; i < 7; i++)
+				for (int i = 0; i < camCtlNum; i++)
 				{
 					if (CysUvcLib.GetProperty(cam.mDevPtr, 1, i, ref val, ref flag))
 					{
