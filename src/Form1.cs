@@ -334,8 +334,7 @@ namespace CallBackMode
 				System.Threading.Thread.Sleep(100);
 				//InitDefualtValue
 				InitDefualtProperties(handle);
-				string ext = "";
-				ext = System.IO.Path.GetExtension(mSettingFilePath);
+				string ext = System.IO.Path.GetExtension(mSettingFilePath);
 				if (ext == ".ini")
 				{
 					ReadSetting(handle, mSettingFilePath);
@@ -369,7 +368,7 @@ namespace CallBackMode
 			CamMe cam = null;
 			lock (mOpenCams)
 			{
-				cam = mOpenCams.Find(x => (IntPtr)(x.mDevPtr) == pCam);
+				cam = mOpenCams.Find(x => x.mDevPtr == pCam);
 			}
 			if (cam != null)
 			{
@@ -458,7 +457,7 @@ namespace CallBackMode
 			CamMe cam = null;
 			lock (mOpenCams)
 			{
-				cam = mOpenCams.Find(x => (IntPtr)(x.mDevPtr) == pCam);
+				cam = mOpenCams.Find(x => x.mDevPtr == pCam);
 			}
 			if (cam != null)
 			{
@@ -619,8 +618,7 @@ namespace CallBackMode
 			string str = stringBuilder.ToString();
 			stringBuilder.Clear();
 			// Throws FormatException when the ini value is not an integer.
-			int value = int.Parse(str);
-			return value;
+			return int.Parse(str);
 		}
 		private void INIWriteString(string wszPath, String wszSection, String wszKey, String wszValue)
 		{
@@ -1035,7 +1033,7 @@ namespace CallBackMode
 			EncoderParameters = new System.Drawing.Imaging.EncoderParameters(1);
 			// The quality parameter, 0-100 from the slider, is passed whichever encoder was
 			// chosen.
-			System.Drawing.Imaging.EncoderParameter QualityEncoderParameter = new System.Drawing.Imaging.EncoderParameter(QualityEncoder, (long)cam.mJpgQuality);
+			System.Drawing.Imaging.EncoderParameter QualityEncoderParameter = new System.Drawing.Imaging.EncoderParameter(QualityEncoder, cam.mJpgQuality);
 			EncoderParameters.Param[0] = QualityEncoderParameter;
 			bmp.Save(filepath, ImageCodecInfo, EncoderParameters);
 		}
@@ -1334,7 +1332,6 @@ namespace CallBackMode
 		//相机名称刷新
 		private void RefreshCamNameUI(CamMe cam)
 		{
-			StringBuilder sb = new StringBuilder(260);
 			int index = -1;
 			if (cam != null)
 			{
@@ -1582,14 +1579,13 @@ namespace CallBackMode
 		//刷新选定的窗口
 		private void RefreshSelectedWnd(PictureBox pb)
 		{
-			VideoWindow wnd_new = null;
 			foreach (VideoWindow wnd in mVideoWindows)
 			{
 				if (wnd.Pb.Equals(pb))
 				{
 					// mSelectedWnd changes only when pb is one of the grid windows. Otherwise the
 					// previous selection stays.
-					wnd_new = mSelectedWnd = wnd;
+					mSelectedWnd = wnd;
 					if (!wnd.Selected)
 					{
 						wnd.Selected = true;
@@ -1643,7 +1639,7 @@ namespace CallBackMode
 			}
 			//【1】枚举分辨率和帧格式
 			int count = 0;
-			int ret = CysUvcLib.EnumMediaTypes(handle, pinCategory, ref count);
+			CysUvcLib.EnumMediaTypes(handle, pinCategory, ref count);
 			if (count < 1)
 				return;
 			Guid guidFormat = Guid.Empty;
@@ -1726,10 +1722,7 @@ namespace CallBackMode
 			// Preview cannot be toggled while the media type is being changed. The SetMediaType
 			// result is not used.
 			btStartPreview.Enabled = false;
-			if (CysUvcLib.SetMediaType(cam.mDevPtr, pinCategory, guidFormat, w, h, true))
-			{
-			}
-
+			CysUvcLib.SetMediaType(cam.mDevPtr, pinCategory, guidFormat, w, h, true);
 			btStartPreview.Enabled = true;
 		}
 		//刷新窗口
@@ -1737,7 +1730,7 @@ namespace CallBackMode
 		{
 			foreach (Control ctrl in pbPanel.Controls)
 			{
-				if (pb.Equals((ctrl as PictureBox)))
+				if (pb.Equals(ctrl as PictureBox))
 				{
 					pb.BorderStyle = BorderStyle.Fixed3D;
 				}
