@@ -22,8 +22,8 @@ namespace CallBackMode
 		/// Guid cannot be const, so these are instance fields.
 		/// </summary>
 		private Guid INIT_STREAMING_FORMAT = CysUvcLib.Format_MJPG;
-		private const int INIT_STILL__WIDTH = 640;
-		private const int INIT_STILL__HEIGHT = 480;
+		private const int INIT_STILL_WIDTH = 640;
+		private const int INIT_STILL_HEIGHT = 480;
 		private Guid INIT_STILL_FORMAT = CysUvcLib.Format_MJPG; // YUY2/MJPG format to be both supported.
 		//实时采集回调通道
 		private CysUvcLib.CallbackDelegateStreamingCB mStreamingDataCallback = null;//处理预览采集到的帧
@@ -99,8 +99,8 @@ namespace CallBackMode
 			{
 				if (mProcAmpControl[n] != null)
 				{
-					mProcAmpControl[n].TrackValueChanged += Form1_TrackValueChanged;
-					mProcAmpControl[n].CheckedChanged += Form1_CheckedChanged;
+					mProcAmpControl[n].TrackValueChanged += procAmp_TrackValueChanged;
+					mProcAmpControl[n].CheckedChanged += procAmp_CheckedChanged;
 				}
 			}
 
@@ -109,8 +109,8 @@ namespace CallBackMode
 			{
 				if (mCamCtlControl[n] != null)
 				{
-					mCamCtlControl[n].TrackValueChanged += Form1_TrackValueChanged1;
-					mCamCtlControl[n].CheckedChanged += Form1_CheckedChanged1;
+					mCamCtlControl[n].TrackValueChanged += camCtl_TrackValueChanged;
+					mCamCtlControl[n].CheckedChanged += camCtl_CheckedChanged;
 				}
 			}
 		}
@@ -817,10 +817,10 @@ namespace CallBackMode
 				drawFormat.Alignment = StringAlignment.Near;
 				drawFormat.LineAlignment = StringAlignment.Center;
 				drawFormat.FormatFlags = StringFormatFlags.NoWrap;
-				using (SolidBrush blueBrush = new SolidBrush(Color.GreenYellow))//指定笔刷颜色
+				using (SolidBrush greenYellowBrush = new SolidBrush(Color.GreenYellow))//指定笔刷颜色
 				using (var drawFont = new System.Drawing.Font("Arial", 20))
 				{
-					g.DrawString(text, drawFont, blueBrush, rc, drawFormat);
+					g.DrawString(text, drawFont, greenYellowBrush, rc, drawFormat);
 				}
 			}
 		}
@@ -874,12 +874,12 @@ namespace CallBackMode
 			{
 				//录制
 				{
-					SaveFileDialog Openfile = new SaveFileDialog();
-					Openfile.InitialDirectory = ".\\";
-					Openfile.Filter = "avi(*.avi)|*.avi";
-					if (Openfile.ShowDialog() == DialogResult.OK)
+					SaveFileDialog Savefile = new SaveFileDialog();
+					Savefile.InitialDirectory = ".\\";
+					Savefile.Filter = "avi(*.avi)|*.avi";
+					if (Savefile.ShowDialog() == DialogResult.OK)
 					{
-						string path = Openfile.FileName;
+						string path = Savefile.FileName;
 						if (CysUvcLib.StartRecording(handle, path))
 						{
 							btRecord.Text = "停止录像";
@@ -1051,17 +1051,17 @@ namespace CallBackMode
 
 		private void btSnapDir_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog wszFolderForm = new FolderBrowserDialog();
+			FolderBrowserDialog folderDialog = new FolderBrowserDialog();
 
-			DialogResult dr = wszFolderForm.ShowDialog();
+			DialogResult dr = folderDialog.ShowDialog();
 			if (dr == DialogResult.OK)
 			{
-				string folder = wszFolderForm.SelectedPath;
+				string folder = folderDialog.SelectedPath;
 				txtSnapDir.Text = folder;
 				if (mSelectedCam != null)
 					mSelectedCam.mSnapDir = folder;
 			}
-			wszFolderForm.Dispose();
+			folderDialog.Dispose();
 		}
 
 		private void tbJpgQuality_Scroll(object sender, EventArgs e)
@@ -1183,14 +1183,14 @@ namespace CallBackMode
 		{
 			if (pCam == IntPtr.Zero)
 				return;
-			SaveFileDialog Openfile = new SaveFileDialog();
-			Openfile.InitialDirectory = ".\\";
-			Openfile.Filter = "ini(*.ini)|*.ini";
-			if (Openfile.ShowDialog() == DialogResult.OK)
+			SaveFileDialog Savefile = new SaveFileDialog();
+			Savefile.InitialDirectory = ".\\";
+			Savefile.Filter = "ini(*.ini)|*.ini";
+			if (Savefile.ShowDialog() == DialogResult.OK)
 			{
 				// 获取文件路径
-				mSettingFilePath = Openfile.FileName;
-				WriteSetting(pCam, Openfile.FileName);
+				mSettingFilePath = Savefile.FileName;
+				WriteSetting(pCam, Savefile.FileName);
 			}
 		}
 		private void btSaveProp_Click(object sender, EventArgs e)
@@ -1200,7 +1200,7 @@ namespace CallBackMode
 			SaveProperties(mSelectedCam.mDevPtr);
 		}
 
-		private void Form1_CheckedChanged1(object sender, EventArgs e)
+		private void camCtl_CheckedChanged(object sender, EventArgs e)
 		{
 			TrackCheckBar2 tb = sender as TrackCheckBar2;
 			int index = -1;
@@ -1232,7 +1232,7 @@ namespace CallBackMode
 			}
 		}
 
-		private void Form1_TrackValueChanged1(object sender, EventArgs e)
+		private void camCtl_TrackValueChanged(object sender, EventArgs e)
 		{
 			TrackCheckBar2 tb = sender as TrackCheckBar2;
 			int index = -1;
@@ -1264,7 +1264,7 @@ namespace CallBackMode
 			}
 		}
 
-		private void Form1_CheckedChanged(object sender, EventArgs e)
+		private void procAmp_CheckedChanged(object sender, EventArgs e)
 		{
 			TrackCheckBar2 tb = sender as TrackCheckBar2;
 			int index = -1;
@@ -1295,7 +1295,7 @@ namespace CallBackMode
 			}
 		}
 
-		private void Form1_TrackValueChanged(object sender, EventArgs e)
+		private void procAmp_TrackValueChanged(object sender, EventArgs e)
 		{
 			TrackCheckBar2 tb = sender as TrackCheckBar2;
 			int index = -1;
@@ -1635,7 +1635,7 @@ namespace CallBackMode
 			}
 			else if (pinCategory == CysUvcLib.Pin_Still)
 			{
-				CysUvcLib.SetMediaType(handle, pinCategory, INIT_STILL_FORMAT, INIT_STILL__WIDTH, INIT_STILL__HEIGHT, false);
+				CysUvcLib.SetMediaType(handle, pinCategory, INIT_STILL_FORMAT, INIT_STILL_WIDTH, INIT_STILL_HEIGHT, false);
 			}
 			//【1】枚举分辨率和帧格式
 			int count = 0;
@@ -1680,7 +1680,7 @@ namespace CallBackMode
 		}
 		//处理预览流和拍照的媒体格式
 		private void EnumMediaTypesToComBox(CamMe cam, ComboBox cbPreviewFormat, ComboBox cbPreviewRes, 
-					ComboBox cbStillFormat, ComboBox cbComStillRes)
+					ComboBox cbStillFormat, ComboBox cbStillRes)
 		{
 			EnumPinMediTypesToComBox(cam, CysUvcLib.Pin_Preview, cbPreviewFormat, cbPreviewRes);
 			EnumPinMediTypesToComBox(cam, CysUvcLib.Pin_Still, cbStillFormat, cbStillRes);
